@@ -1,11 +1,11 @@
 using System;
 using GTP.Runtime.Biz.Service;
 using GTP.Runtime.Biz.Query;
-using GTP.Org.CommonlyUsedDept.Entities;
 using GTP.Runtime.Core.Loaders;
 
 namespace GTP.Org.CommonlyUsedDept.Services
 {
+	using GTP.Org.CommonlyUsedDept.Entities;
 	/// <summary>
 	/// 功能描述  常用部门CommonlyUsedDept业务类 时间:2012-3-31
 	/// </summary>

@@ -3,7 +3,6 @@ using System.Security;
 using System.Text;
 using System.Collections.Generic;
 using GTP.Runtime.Biz.Query;
-using GTP.Org.CommonlyUsedDept.Entities;
 using GTP.Runtime.Core.Loaders;
 using GTP.Runtime.Biz.Service;
 using System.Linq;
@@ -11,6 +10,7 @@ using GTP.Runtime.DataObject.Entity;
 
 namespace GTP.Org.CommonlyUsedDept.Services
 {
+	using GTP.Org.CommonlyUsedDept.Entities;
 	/// <summary>
 	/// 功能描述  常用部门CommonlyUsedDept业务类 时间:2012-3-31
 	/// </summary>
