@@ -78,12 +78,13 @@ namespace GTP.Org.CommonlyUsedDept.Tests
 		}
 
 		[Fact]
-		public void GetUsedDeptSortNoReadsTheSortNoOfTheRecord()
+		public void GetUsedDeptSortNoReadsTheSortNoOfTheDepartment()
 		{
-			int id = service.AddDailyDep(107, "app", 11, 0, 1);
+			int id = service.AddDailyDep(107, "app", 7011, 0, 1);
 			service.ModDailyDep(id, 42);
 
-			Assert.Equal(42, service.GetUsedDeptSortNo(id));
+			Assert.Equal(42, service.GetUsedDeptSortNo(7011));
+			Assert.Throws<Exception>(() => service.GetUsedDeptSortNo(-1));
 		}
 
 		[Fact]

@@ -39,7 +39,11 @@ namespace GTP.Org.CommonlyUsedDept.Services
 						protected override long GetUsedDeptSortNo(long depId)
 			{
 				CommonlyUsedDept dep = new CommonlyUsedDept();
-				dep = GetEntity(new KeyCriteria<long>(depId));
+				dep = GetEntityList(new Criteria().SetFilter(Filter.Equal(CommonlyUsedDept.P_DepId, depId))).FirstOrDefault();
+				if (dep == null)
+				{
+					throw new Exception("部门Id不存在！");
+				}
 				return dep.SortNo;
 			}
 					/// <summary>
@@ -57,7 +61,10 @@ namespace GTP.Org.CommonlyUsedDept.Services
 			{
 				CommonlyUsedDept dep = new CommonlyUsedDept();
 				IList<CommonlyUsedDept> list = GetEntityList(new Criteria());
-				sortNo = list.Count+1;
+				if (sortNo <= 0)
+				{
+					sortNo = list.Count+1;
+				}
 				if (string.IsNullOrEmpty(userId.ToString()))
 				{ 
 					throw new Exception("用户ID不能为空！");
