@@ -36,8 +36,7 @@ namespace GTP.Org.CommonlyUsedDept.Services
 						protected override string GetGroupChg(long userId, string appId)
 			{
 				StringBuilder groupchg = new StringBuilder();
-				IList<CommonlyUsedDeptChange> lst = null;
-				lst = GetEntityList(new Criteria().SetFilter(Filter.Equal(CommonlyUsedDeptChange.P_UserId, userId) & Filter.Equal(CommonlyUsedDeptChange.P_AppId, appId)));
+				IList<CommonlyUsedDeptChange> lst = GetEntityList(new Criteria().SetFilter(Filter.Equal(CommonlyUsedDeptChange.P_UserId, userId) & Filter.Equal(CommonlyUsedDeptChange.P_AppId, appId)));
 				if (lst.Count > 0)
 				{
 					groupchg.Append("<?xml version=\"1.0\" encoding=\"utf-8\"?>");

@@ -38,8 +38,7 @@ namespace GTP.Org.CommonlyUsedDept.Services
 			[Generated]
 						protected override long GetUsedDeptSortNo(long depId)
 			{
-				CommonlyUsedDept dep = new CommonlyUsedDept();
-				dep = GetEntityList(new Criteria().SetFilter(Filter.Equal(CommonlyUsedDept.P_DepId, depId))).FirstOrDefault();
+				CommonlyUsedDept dep = GetEntityList(new Criteria().SetFilter(Filter.Equal(CommonlyUsedDept.P_DepId, depId))).FirstOrDefault();
 				if (dep == null)
 				{
 					throw new Exception("部门Id不存在！");
@@ -91,9 +90,7 @@ namespace GTP.Org.CommonlyUsedDept.Services
 					dep.DepId = depId;
 					dep.SortNo = sortNo;
 					dep.PlatForm = platForm;
-					long recId;
-					
-					recId = InsertEntity(dep);
+					long recId = InsertEntity(dep);
 					UpdateUsedDeptChange(dep);
 				
 				return Convert.ToInt32(recId);
@@ -108,8 +105,7 @@ namespace GTP.Org.CommonlyUsedDept.Services
 			[Generated]
 						protected override int ModDailyDep(long recId, long sortNo)
 			{
-				CommonlyUsedDept dep = new CommonlyUsedDept();
-				dep = GetEntity(new KeyCriteria<long>(recId));
+				CommonlyUsedDept dep = GetEntity(new KeyCriteria<long>(recId));
 				if (dep == null)
 				{
 					throw new Exception("部门记录Id不存在！");
@@ -120,9 +116,8 @@ namespace GTP.Org.CommonlyUsedDept.Services
 				}
 				dep.SortNo = sortNo;
 				UpdateEntity(dep);
-				int i = 1;
 				UpdateUsedDeptChange(dep);
-				return i;
+				return 1;
 			}
 					/// <summary>
 			/// 方法描述:	delDailyDep 删除常用部门
@@ -133,8 +128,7 @@ namespace GTP.Org.CommonlyUsedDept.Services
 			[Generated]
 						protected override int DelDailyDep(long recId)
 			{
-				CommonlyUsedDept dep = new CommonlyUsedDept();
-				dep = GetEntity(new KeyCriteria<long>(recId));
+				CommonlyUsedDept dep = GetEntity(new KeyCriteria<long>(recId));
 				if (dep == null)
 				{
 					throw new Exception("部门记录Id不存在！");
@@ -154,15 +148,9 @@ namespace GTP.Org.CommonlyUsedDept.Services
 				ICommonlyUsedDeptChangeService service = ServiceFactory.GetService<ICommonlyUsedDeptChangeService>();
 				CommonlyUsedDeptChange deptChange = new CommonlyUsedDeptChange();
 				IList<CommonlyUsedDeptChange> lst = service.GetEntityList(new Criteria().SetFilter(Filter.Equal(CommonlyUsedDeptChange.P_UserId, dep.UserId) & Filter.Equal(CommonlyUsedDeptChange.P_AppId, dep.AppId)));
-				int i = 0;
 				if (lst.Count > 0)
 				{
-					i = Convert.ToInt32(lst[0].ChgId);
-				}
-
-				if (lst.Count > 0)
-				{
-					deptChange.ChgId = i + 1;
+					deptChange.ChgId = Convert.ToInt32(lst[0].ChgId) + 1;
 					deptChange.AppId = dep.AppId;
 					deptChange.UserId = dep.UserId;
 					deptChange.ID = lst[0].ID;
@@ -189,8 +177,7 @@ namespace GTP.Org.CommonlyUsedDept.Services
 						protected override string GetDailyDepInfo(long userId, string appId)
 			{
 				StringBuilder depInfo = new StringBuilder();
-				IList<CommonlyUsedDept> lst = null;
-				lst = GetEntityList(new Criteria().SetFilter(Filter.Equal(CommonlyUsedDept.P_UserId, userId) & Filter.Equal(CommonlyUsedDept.P_AppId, appId)).AddSortsAsc(CommonlyUsedDept.P_SortNo));
+				IList<CommonlyUsedDept> lst = GetEntityList(new Criteria().SetFilter(Filter.Equal(CommonlyUsedDept.P_UserId, userId) & Filter.Equal(CommonlyUsedDept.P_AppId, appId)).AddSortsAsc(CommonlyUsedDept.P_SortNo));
 				if (lst.Count > 0)
 				{
 					depInfo.Append("<?xml version=\"1.0\" encoding=\"utf-8\"?>");
@@ -216,8 +203,7 @@ namespace GTP.Org.CommonlyUsedDept.Services
 			/// <returns></returns>
 						protected override CommonlyUsedDept[] GetDailyDepts(long usrId)
 			{
-				IList<CommonlyUsedDept> depInfoList = null;
-				depInfoList = GetEntityList(new Criteria().SetFilter(Filter.Equal(CommonlyUsedDept.P_UserId, usrId)).AddSortsAsc(CommonlyUsedDept.P_SortNo));
+				IList<CommonlyUsedDept> depInfoList = GetEntityList(new Criteria().SetFilter(Filter.Equal(CommonlyUsedDept.P_UserId, usrId)).AddSortsAsc(CommonlyUsedDept.P_SortNo));
 				return depInfoList.ToArray();
 			}
 			}
