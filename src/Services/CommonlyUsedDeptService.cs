@@ -59,9 +59,9 @@ namespace GTP.Org.CommonlyUsedDept.Services
 						protected override int AddDailyDep(long userId, string appId, long depId, long sortNo, long platForm)
 			{
 				CommonlyUsedDept dep = new CommonlyUsedDept();
-				IList<CommonlyUsedDept> list = GetEntityList(new Criteria());
 				if (sortNo <= 0)
 				{
+					IList<CommonlyUsedDept> list = GetEntityList(new Criteria());
 					sortNo = list.Count+1;
 				}
 				if (string.IsNullOrEmpty(userId.ToString()))
